@@ -21,6 +21,26 @@ namespace MsnAddIn
 		{
 		}
 
+		/// <summary>Implements the OnConnection method of the IDTExtensibility2 interface. Receives notification that the Add-in is being loaded.</summary>
+		/// <param term='application'>Root object of the host application.</param>
+		/// <param term='connectMode'>Describes how the Add-in is being loaded.</param>
+		/// <param term='addInInst'>Object representing this Add-in.</param>
+		/// <param term='custom'>Array of parameters that are host application specific.</param>
+		/// <seealso class='IDTExtensibility2' />
+		public void OnConnection(object application, ext_ConnectMode connectMode, object addInInst, ref Array custom)
+		{
+			applicationObject = (_DTE)application;
+			addInInstance = (AddIn)addInInst;
+			if (connectMode == ext_ConnectMode.ext_cm_UISetup)
+			{
+				object[] contextGUIDS = new object[] { };
+				applicationObject.Commands.AddNamedCommand(addInInstance, "MsnAddIn", "MsnAddIn", "Shows the MSN Messenger tool window", true, 59, ref contextGUIDS, (int)vsCommandStatus.vsCommandStatusSupported + (int)vsCommandStatus.vsCommandStatusEnabled);
+				return;
+			}
+			object programmableObject = null;
+			windowToolWindow = ((EnvDTE80.Windows2)applicationObject.Windows).CreateToolWindow2(addInInstance, System.Reflection.Assembly.GetExecutingAssembly().Location, "MsnAddIn.MessengerMenuItemPanel", "MSN Messenger", "{3F0C6A5E-2B7D-4C19-9E8A-6D4B1F27C853}", ref programmableObject);
+		}
+
 		/// <summary>Implements the OnDisconnection method of the IDTExtensibility2 interface. Receives notification that the Add-in is being unloaded.</summary>
 		/// <param term='disconnectMode'>Describes how the Add-in is being unloaded.</param>
 		/// <param term='custom'>Array of parameters that are host application specific.</param>
@@ -82,6 +102,7 @@ namespace MsnAddIn
 			{
 				if (commandName == "MsnAddIn.Connect.MsnAddIn")
 				{
+					windowToolWindow.Visible = true;
 					handled = true;
 					return;
 				}
