@@ -82,7 +82,7 @@ namespace MsnAddIn
 			{
 				if (commandName == "MsnAddIn.Connect.MsnAddIn")
 				{
-					status = (vsCommandStatus)vsCommandStatus.vsCommandStatusSupported | vsCommandStatus.vsCommandStatusEnabled;
+					status = vsCommandStatus.vsCommandStatusSupported | vsCommandStatus.vsCommandStatusEnabled;
 					return;
 				}
 			}
