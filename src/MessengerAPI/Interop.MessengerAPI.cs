@@ -290,7 +290,7 @@ namespace MessengerAPI
 		/// <summary>
 		/// Gets the enumerator for the collection.
 		/// </summary>
-		[DispId(-4), TypeLibFunc((short)0x1), MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.3600.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		IEnumerator GetEnumerator();
 	}
@@ -331,7 +331,7 @@ namespace MessengerAPI
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
 		[return: MarshalAs(UnmanagedType.IDispatch)]
 		object Item([In] int Index);
-		[DispId(-4), TypeLibFunc((short)0x1), MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.3600.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		IEnumerator GetEnumerator();
 	}
